@@ -1,0 +1,35 @@
+namespace EBooksReader.Properties {
+    
+    
+    [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
+    [global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+    internal sealed partial class Settings : global::System.Configuration.ApplicationSettingsBase {
+        
+        private static Settings defaultInstance = ((Settings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new Settings())));
+        
+        public static Settings Default {
+            get {
+                return defaultInstance;
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://ebooks-portal.example/service/BookReaderWebService.asmx")]
+        public string EBooksReader_org_selvovel_bookstore_BookReaderWebService {
+            get {
+                return ((string)(this["EBooksReader_org_selvovel_bookstore_BookReaderWebService"]));
+            }
+        }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://ebooks-portal.example/service/BookReaderWebService.asmx")]
+        public string EBooksReader_BookReaderWebService_BookReaderWebService {
+            get {
+                return ((string)(this["EBooksReader_BookReaderWebService_BookReaderWebService"]));
+            }
+        }
+    }
+}
