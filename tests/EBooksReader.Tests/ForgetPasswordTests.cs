@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using BooksReader;
 using EBooksReader.Messages;
@@ -6,10 +8,13 @@ using Xunit;
 
 namespace EBooksReader.Tests
 {
-    public class ForgetPasswordTests : IDisposable
+    public class ForgetPasswordTests : IDisposable, IClassFixture<BookStoreFixture>
     {
-        public ForgetPasswordTests()
+        private readonly BookStoreFixture bookStore;
+
+        public ForgetPasswordTests(BookStoreFixture bookStore)
         {
+            this.bookStore = bookStore;
             TestSupport.NewDataFolder();
         }
 
@@ -31,6 +36,21 @@ namespace EBooksReader.Tests
         {
             Assert.Equal(EnglishLanguage.ForgetPassword_EnterEmail, TestSupport.Find<Label>(Send(string.Empty), "lblEnterEmail").Text);
             Assert.Equal(EnglishLanguage.Login_InValidEmailAddress, TestSupport.Find<Label>(Send("reader@"), "lblEnterEmail").Text);
+        }
+    
+        [Fact]
+        public void SendsTheResetMailAndReturnsToLogin()
+        {
+            if (Directory.Exists(bookStore.Outbox))
+                Directory.Delete(bookStore.Outbox, true);
+
+            ForgetPassword forgetPassword = Send("reader@example.com");
+
+            string mail = File.ReadAllText(Directory.GetFiles(bookStore.Outbox).Single());
+            Assert.Contains("To: reader@example.com", mail);
+            Assert.Contains("Language: en-us", mail);
+            Assert.False(forgetPassword.Visible);
+            Assert.NotNull(TestSupport.Shown<Login>());
         }
     }
 }

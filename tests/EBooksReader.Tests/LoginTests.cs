@@ -1,16 +1,22 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Xml.Linq;
 using System.Windows.Forms;
 using BooksReader;
+using EBooksReader.Classes;
 using EBooksReader.Messages;
 using Xunit;
 
 namespace EBooksReader.Tests
 {
-    public class LoginTests : IDisposable
+    public class LoginTests : IDisposable, IClassFixture<BookStoreFixture>
     {
+        private readonly string dataFolder;
+
         public LoginTests()
         {
-            TestSupport.NewDataFolder();
+            dataFolder = TestSupport.NewDataFolder();
         }
 
         public void Dispose()
@@ -18,7 +24,7 @@ namespace EBooksReader.Tests
             TestSupport.CloseScreens();
         }
 
-        private static Login SignIn(string email, string password)
+        internal static Login SignIn(string email, string password)
         {
             Login login = new Login();
             TestSupport.Find<TextBox>(login, "txtUserName").Text = email;
@@ -57,6 +63,66 @@ namespace EBooksReader.Tests
 
             Assert.False(forgetPassword.Visible);
             Assert.NotNull(TestSupport.Shown<Login>());
+        }
+    
+        [Fact]
+        public void SignsInOnlineAndSavesTheUserAndTheBooks()
+        {
+            Login login = SignIn("reader@example.com", "Reader-123");
+
+            Assert.False(login.Visible);
+            Assert.NotNull(TestSupport.Shown<BooksList>());
+            XElement user = XDocument.Load(Path.Combine(dataFolder, "UserSettings")).Root.Element("user");
+            Assert.Equal("1", user.Element("Id").Value);
+            Assert.Equal("reader@example.com", user.Element("Username").Value);
+            Assert.StartsWith("$pbkdf2$", user.Element("Password").Value);
+            Assert.Equal(new[] { "Kalila and Dimna", "The Muqaddimah", "The Book of Healing" },
+                Book.GetBooksData(" ", 10, 1, 1).Select(b => b.BookTitle));
+        }
+
+        [Fact]
+        public void AWrongPasswordOnlineShowsTheMessageAndSavesNothing()
+        {
+            Login login = SignIn("reader@example.com", "wrong");
+
+            Assert.Equal(EnglishLanguage.Login_lblInvalidLogin, TestSupport.Find<Label>(login, "lblInvalidLogin").Text);
+            Assert.Null(TestSupport.Shown<BooksList>());
+            Assert.Empty(Directory.GetFiles(dataFolder));
+        }
+    }
+
+    [Trait("Network", "Offline")]
+    public class OfflineLoginTests : IDisposable
+    {
+        public OfflineLoginTests()
+        {
+            TestSupport.NewDataFolder();
+            TestSupport.SaveUser(1, "reader@example.com", "Reader-123", "Kalila and Dimna", "Ibn al-Muqaffa", "The Muqaddimah", "Ibn Khaldun");
+        }
+
+        public void Dispose()
+        {
+            TestSupport.CloseScreens();
+        }
+
+        [Fact]
+        public void SignsInOfflineFromTheSavedUser()
+        {
+            Assert.False(ForgetPassword.IsConnectedToInternet());
+
+            Login login = LoginTests.SignIn("Reader@Example.com", "Reader-123");
+
+            Assert.False(login.Visible);
+            Assert.Equal(2, TestSupport.Find<ListBox>(TestSupport.Shown<BooksList>(), "lstBooks").Items.Count);
+        }
+
+        [Fact]
+        public void AWrongPasswordOfflineShowsTheMessage()
+        {
+            Login login = LoginTests.SignIn("reader@example.com", "Reader-124");
+
+            Assert.Equal(EnglishLanguage.Login_lblInvalidLogin, TestSupport.Find<Label>(login, "lblInvalidLogin").Text);
+            Assert.Null(TestSupport.Shown<BooksList>());
         }
     }
 }

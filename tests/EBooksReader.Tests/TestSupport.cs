@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Diagnostics;
 using System.Globalization;
 using System.IO;
@@ -29,6 +30,26 @@ namespace EBooksReader.Tests
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
             return ApplicationData.UserDataFolder;
+        }
+
+        /// <summary>
+        /// Saves a user and the user's books as an online sign-in does; each book is a title and
+        /// its author, and the same title is the same book.
+        /// </summary>
+        public static void SaveUser(int id, string email, string password, params string[] titlesAndAuthors)
+        {
+            User.StoreUserData(new User { Id = id, Username = email, Password = password, FirstName = "Mona", LastName = "Hassan" });
+            DataTable books = new DataTable("Book");
+            foreach (string column in new[] { "ProductID", "BookTitle", "Summary", "AuthorName", "TotalCount", "BookImagePath", "BookFilePath" })
+                books.Columns.Add(column);
+            for (int i = 0; i < titlesAndAuthors.Length; i += 2)
+                books.Rows.Add(ProductId(titlesAndAuthors[i]), titlesAndAuthors[i], "A summary.", titlesAndAuthors[i + 1], 1, "book.jpg", "book.pdf");
+            Book.StoreBookData(books.Rows, id);
+        }
+
+        public static int ProductId(string title)
+        {
+            return title.GetHashCode() & 0xFFFF;
         }
 
         public static T Find<T>(Form form, string name) where T : Control

@@ -82,6 +82,11 @@ namespace EBooksReader.Classes
         private static IEnumerable<Book> ReadBookData(int customerID)
         {
            var file = Path.Combine(ApplicationData.UserDataFolder, "BooksData");
+            // No file yet means no books saved.
+            if (!File.Exists(file))
+            {
+                return Enumerable.Empty<Book>();
+            }
             // The file is loaded now, but the query below runs lazily each time the result is
             // enumerated.
             var element = XDocument.Load(file);
@@ -127,6 +132,7 @@ namespace EBooksReader.Classes
             if (bookByProductID == null)
             {          
                 var newBook = new XElement("book",
+                                        new XAttribute("UsersIds", customerID),
                                         new XElement("ProductID", book.ProductId),
                                         new XElement("BookTitle", new XCData(book.BookTitle)),
                                         new XElement("Summary", new XCData(book.Summary)),
@@ -136,15 +142,19 @@ namespace EBooksReader.Classes
                                         new XElement("BookFilePath", new XCData(book.BookFilePath)));                    
 
 
-                // A new entry is added without a UsersIds attribute, so ReadBookData will fail on
-                // it until that attribute is set.
+                // UsersIds lists the customers who own the book; ReadBookData filters on it.
                 xDoc.Root.Add(newBook);
             }
 
             else
             {
                 // Replacing all child nodes of an existing entry keeps its attributes, such as
-                // UsersIds, while its fields are rewritten.
+                // UsersIds, while its fields are rewritten. A customer not yet listed is added.
+                var usersIds = (string)bookByProductID.Attribute("UsersIds");
+                if (usersIds == null || !usersIds.Split(',').Contains(customerID.ToString()))
+                {
+                    bookByProductID.SetAttributeValue("UsersIds", usersIds == null ? customerID.ToString() : usersIds + "," + customerID);
+                }
                 bookByProductID.RemoveNodes();
                 bookByProductID.Add(new XElement[] 
                                         {

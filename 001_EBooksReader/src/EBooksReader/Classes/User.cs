@@ -134,9 +134,9 @@ namespace EBooksReader.Classes
             }
             XDocument doc = XDocument.Load(userFile);
 
-            // Only the stored name is lower-cased, so a user name with capitals never matches and
-            // is inserted again as a new entry.
-            XElement user_xe = doc.Element("UserData").Elements().FirstOrDefault(x => x.Element("Username").Value.ToLower() == user.Username);
+            // Both names are lower-cased, so a user name typed with other capitals updates the same
+            // entry.
+            XElement user_xe = doc.Element("UserData").Elements().FirstOrDefault(x => x.Element("Username").Value.ToLower() == user.Username.ToLower());
             if (user_xe == null)
             {//Insert
                 XElement user_element = new XElement("user",
@@ -165,9 +165,11 @@ namespace EBooksReader.Classes
         private static User ReadUserData(string username)
         {
             string userFile = Path.Combine(ApplicationData.UserDataFolder, "UserSettings");
+            // No settings file yet means no such user.
+            if (!File.Exists(userFile))
+                return null;
             XDocument doc = XDocument.Load(userFile);
-            // Throws when the settings file does not exist yet, because nothing here creates it.
-            XElement user_xe = doc.Element("UserData").Elements().FirstOrDefault(x => x.Element("Username").Value.ToLower() == username);
+            XElement user_xe = doc.Element("UserData").Elements().FirstOrDefault(x => x.Element("Username").Value.ToLower() == username.ToLower());
             if (user_xe != null)
             {
                 return new User
