@@ -37,7 +37,7 @@ namespace EBooksReader.Tests
             Assert.Equal(EnglishLanguage.ForgetPassword_EnterEmail, TestSupport.Find<Label>(Send(string.Empty), "lblEnterEmail").Text);
             Assert.Equal(EnglishLanguage.Login_InValidEmailAddress, TestSupport.Find<Label>(Send("reader@"), "lblEnterEmail").Text);
         }
-    
+
         [Fact]
         public void SendsTheResetMailAndReturnsToLogin()
         {

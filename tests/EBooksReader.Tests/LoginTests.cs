@@ -64,7 +64,7 @@ namespace EBooksReader.Tests
             Assert.False(forgetPassword.Visible);
             Assert.NotNull(TestSupport.Shown<Login>());
         }
-    
+
         [Fact]
         public void SignsInOnlineAndSavesTheUserAndTheBooks()
         {
