@@ -129,6 +129,7 @@ public static class ExceptionManager
         }
 
         systemLog.WriteEntry(message, EventLogEntryType.Error);
+        systemLog.Dispose();
     }
 
 
@@ -155,6 +156,7 @@ public static class ExceptionManager
         }
 
         systemLog.WriteEntry(message, EventLogEntryType.Error);
+        systemLog.Dispose();
     }
 
     /// <summary>
@@ -180,5 +182,6 @@ public static class ExceptionManager
         }
 
         systemLog.WriteEntry(message, EventLogEntryType.Error);
+        systemLog.Dispose();
     }
 }

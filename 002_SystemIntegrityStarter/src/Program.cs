@@ -33,8 +33,14 @@ namespace SystemIntegrityStarter
                 }
                 catch
                 {
-                    // The catch path does not check that the recovery program exists before
-                    // starting it.
+                    // As when the main program is missing, recovery starts only if it exists;
+                    // else the crash message is shown and no flag is written.
+                    if (!File.Exists(RecoveryPath))
+                    {
+                        MessageBox.Show("This Application Is Crashed Please Reinstall", "Application Crashed",
+                            MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
                     RecoveryFile = Path.Combine(Application.StartupPath + "\\AppInformation\\IsRecovery.txt");
                     // The IsRecovery.txt flag is written before the recovery program starts.
                     File.WriteAllText(RecoveryFile, "true");

@@ -23,7 +23,7 @@ namespace EBooksReader.Tests
             TestSupport.CloseScreens();
         }
 
-        private static ForgetPassword Send(string email)
+        internal static ForgetPassword Send(string email)
         {
             ForgetPassword forgetPassword = new ForgetPassword();
             TestSupport.Find<TextBox>(forgetPassword, "txtUserName").Text = email;
@@ -51,6 +51,34 @@ namespace EBooksReader.Tests
             Assert.Contains("Language: en-us", mail);
             Assert.False(forgetPassword.Visible);
             Assert.NotNull(TestSupport.Shown<Login>());
+        }
+    }
+
+    /// <summary>
+    /// Online, with no bookstore service at the address of the tests' App.config.
+    /// </summary>
+    public class ServiceUnreachableTests : IDisposable
+    {
+        public ServiceUnreachableTests()
+        {
+            TestSupport.NewDataFolder();
+        }
+
+        public void Dispose()
+        {
+            TestSupport.CloseScreens();
+        }
+
+        [Fact]
+        public void BothScreensStayAndShowNotConnected()
+        {
+            ForgetPassword forgetPassword = ForgetPasswordTests.Send("reader@example.com");
+            Assert.Equal(EnglishLanguage.Login_NotConnectedToInternet, TestSupport.Find<Label>(forgetPassword, "lblInvalidLogin").Text);
+            Assert.True(forgetPassword.Visible);
+
+            Login login = LoginTests.SignIn("reader@example.com", "Reader-123");
+            Assert.Equal(EnglishLanguage.Login_NotConnectedToInternet, TestSupport.Find<Label>(login, "lblInvalidLogin").Text);
+            Assert.True(login.Visible);
         }
     }
 }

@@ -18,12 +18,12 @@ namespace EBooksReader.Tests
                 .Save(Path.Combine(dataFolder, "BooksData"));
 
             TestSupport.SaveUser(1, "reader@example.com", "Reader-123", "Kalila and Dimna", "Ibn al-Muqaffa");
-            TestSupport.SaveUser(3, "third@example.com", "Third-789", "The Travels", "Ibn Battuta");
+            TestSupport.SaveUser(12, "twelfth@example.com", "Twelfth-789", "The Travels", "Ibn Battuta");
             TestSupport.SaveUser(2, "newcomer@example.com", "Newcomer-456", "Kalila and Dimna", "Ibn al-Muqaffa");
 
             Assert.Equal(new[] { "Kalila and Dimna" }, Book.GetBooksData(" ", 10, 1, 1).Select(b => b.BookTitle));
             Assert.Equal(new[] { "Kalila and Dimna" }, Book.GetBooksData(" ", 10, 1, 2).Select(b => b.BookTitle));
-            Assert.Equal(new[] { "The Travels" }, Book.GetBooksData("Travels", 10, 1, 3).Select(b => b.BookTitle));
+            Assert.Equal(new[] { "The Travels" }, Book.GetBooksData("Travels", 10, 1, 12).Select(b => b.BookTitle));
         }
 
         [Fact]

@@ -123,6 +123,7 @@ namespace EBooksReader.Tests
         public void Dispose()
         {
             service.Kill();
+            service.WaitForExit();
             service.Dispose();
         }
     }

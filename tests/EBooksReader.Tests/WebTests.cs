@@ -11,20 +11,24 @@ namespace EBooksReader.Tests
     public class WebTests
     {
         /// <summary>
-        /// A request as ASP.NET hands it on, with or without an X-Forwarded-For header.
+        /// A request as ASP.NET hands it on from a remote address, with or without an
+        /// X-Forwarded-For header.
         /// </summary>
         private class Request : SimpleWorkerRequest
         {
+            private readonly string remoteAddress;
+
             private readonly string forwardedFor;
 
-            public Request(string forwardedFor) : base("/", Path.GetTempPath(), "default.aspx", string.Empty, TextWriter.Null)
+            public Request(string remoteAddress, string forwardedFor) : base("/", Path.GetTempPath(), "default.aspx", string.Empty, TextWriter.Null)
             {
+                this.remoteAddress = remoteAddress;
                 this.forwardedFor = forwardedFor;
             }
 
             public override string GetRemoteAddress()
             {
-                return "203.0.113.9";
+                return remoteAddress;
             }
 
             public override string[][] GetUnknownRequestHeaders()
@@ -42,12 +46,16 @@ namespace EBooksReader.Tests
         }
 
         [Fact]
-        public void GetIPAddressTakesTheFirstForwardedAddressElseTheRemoteOne()
+        public void GetIPAddressTakesTheAddressALocalProxyForwardsElseTheRemoteOne()
         {
-            HttpContext.Current = new HttpContext(new Request("198.51.100.4, 198.51.100.5"));
-            Assert.Equal("198.51.100.4", Web.GetIPAddress());
+            HttpContext.Current = new HttpContext(new Request("127.0.0.1", "198.51.100.4, 198.51.100.5"));
+            Assert.Equal("198.51.100.5", Web.GetIPAddress());
 
-            HttpContext.Current = new HttpContext(new Request(null));
+            HttpContext.Current = new HttpContext(new Request("127.0.0.1", null));
+            Assert.Equal("127.0.0.1", Web.GetIPAddress());
+
+            // A client's own header is not taken.
+            HttpContext.Current = new HttpContext(new Request("203.0.113.9", "198.51.100.4"));
             Assert.Equal("203.0.113.9", Web.GetIPAddress());
             HttpContext.Current = null;
         }

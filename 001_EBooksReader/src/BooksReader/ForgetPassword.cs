@@ -9,6 +9,7 @@ using System.Globalization;
 using EBooksReader.Properties;
 using System.Text.RegularExpressions;
 using System.Runtime.InteropServices;
+using System.ServiceModel;
 
 namespace BooksReader
 {
@@ -75,7 +76,7 @@ namespace BooksReader
 
 
                 // An empty box and a malformed address both report through lblEnterEmail.
-                // lblInvalidLogin is reserved for the offline message.
+                // lblInvalidLogin is reserved for the not-connected message.
                 if (this.txtUserName.Text.Equals(string.Empty))
                 {
                     if (Thread.CurrentThread.CurrentUICulture.Name.ToLower().Trim() == ((CultureInfo)LangHash["Arabic"]).Name.ToLower().Trim())
@@ -83,7 +84,7 @@ namespace BooksReader
                     else
                         lblEnterEmail.Text = EnglishLanguage.ForgetPassword_EnterEmail;
                 }
-                else if (!Regex.IsMatch(txtUserName.Text.Trim(), @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*"))
+                else if (!Regex.IsMatch(txtUserName.Text.Trim(), @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$"))
                 {
                     if (Thread.CurrentThread.CurrentUICulture.Name.ToLower().Trim() == ((CultureInfo)LangHash["Arabic"]).Name.ToLower().Trim())
                         lblEnterEmail.Text = ArabicLanguage.Login_InValidEmailAddress;
@@ -95,19 +96,34 @@ namespace BooksReader
                     pbLogin.Value = 60;
 
                     EBooksReader.EReaderService.BookReaderWebServiceSoapClient ws = new EBooksReader.EReaderService.BookReaderWebServiceSoapClient();
-                    // This call runs on the UI thread, so the form does not respond until the
-                    // service returns. The culture is sent lower-cased, for example "ar-qa" or
-                    // "en-us".
-                    ws.SendEmailResetPassword(txtUserName.Text.Trim(), Thread.CurrentThread.CurrentUICulture.Name.ToLower().Trim());
+                    try
+                    {
+                        // This call runs on the UI thread, so the form does not respond until the
+                        // service returns. The culture is sent lower-cased, for example "ar-qa" or
+                        // "en-us".
+                        ws.SendEmailResetPassword(txtUserName.Text.Trim(), Thread.CurrentThread.CurrentUICulture.Name.ToLower().Trim());
+                        ws.Close();
 
-                    pbLogin.Value = 80;
+                        pbLogin.Value = 80;
 
-                    pbLogin.Value = 95;
-                    // Hide rather than Close. Closing would raise FormClosed, which exits the
-                    // whole application.
-                    this.Hide();
-                    Login PersonalArea = new Login();
-                    PersonalArea.Show();
+                        pbLogin.Value = 95;
+                        // Hide rather than Close. Closing would raise FormClosed, which exits the
+                        // whole application.
+                        this.Hide();
+                        Login PersonalArea = new Login();
+                        PersonalArea.Show();
+                    }
+                    catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
+                    {
+                        // The service could not be reached or failed: the form stays, with the
+                        // not-connected message.
+                        ws.Abort();
+                        pbLogin.Visible = false;
+                        if (Thread.CurrentThread.CurrentUICulture.Name.ToLower().Trim() == ((CultureInfo)LangHash["Arabic"]).Name.ToLower().Trim())
+                            lblInvalidLogin.Text = ArabicLanguage.Login_NotConnectedToInternet;
+                        else
+                            lblInvalidLogin.Text = EnglishLanguage.Login_NotConnectedToInternet;
+                    }
                 }
             }
             else

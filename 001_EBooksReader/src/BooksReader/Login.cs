@@ -7,6 +7,7 @@ using EBooksReader.Classes;
 using EBooksReader.Messages;
 using System.Threading;
 using System.Globalization;
+using System.ServiceModel;
 using System.Text.RegularExpressions;
 
 namespace BooksReader
@@ -51,7 +52,7 @@ namespace BooksReader
 
             if (this.txtUserName.Text.Equals(string.Empty))
                 lblEnterEmail.Text = IsArabic ? ArabicLanguage.Login_lblEnterEmail : EnglishLanguage.Login_lblEnterEmail;
-            else if (!Regex.IsMatch(txtUserName.Text.Trim(), @"\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*"))
+            else if (!Regex.IsMatch(txtUserName.Text.Trim(), @"^\w+([-+.']\w+)*@\w+([-.]\w+)*\.\w+([-.]\w+)*$"))
                 lblEnterEmail.Text = IsArabic ? ArabicLanguage.Login_InValidEmailAddress : EnglishLanguage.Login_InValidEmailAddress;
             if (this.txtPassword.Text.Equals(string.Empty))
                 lblEnterPassword.Text = IsArabic ? ArabicLanguage.Login_lblEnterPassword : EnglishLanguage.Login_lblEnterPassword;
@@ -60,21 +61,30 @@ namespace BooksReader
             {
                 pbLogin.Visible = true;
                 pbLogin.Value = 30;
-                // Online the bookstore service checks the password; offline the saved user does.
-                User user = ForgetPassword.IsConnectedToInternet()
-                    ? SignInOnline(txtUserName.Text.Trim(), txtPassword.Text)
-                    : User.GetUserdata(txtUserName.Text.Trim(), txtPassword.Text);
-                pbLogin.Value = 95;
-                if (user == null)
+                try
                 {
-                    lblInvalidLogin.Text = IsArabic ? ArabicLanguage.Login_lblInvalidLogin : EnglishLanguage.Login_lblInvalidLogin;
+                    // Online the bookstore service checks the password; offline the saved user does.
+                    User user = ForgetPassword.IsConnectedToInternet()
+                        ? SignInOnline(txtUserName.Text.Trim(), txtPassword.Text)
+                        : User.GetUserdata(txtUserName.Text.Trim(), txtPassword.Text);
+                    pbLogin.Value = 95;
+                    if (user == null)
+                    {
+                        lblInvalidLogin.Text = IsArabic ? ArabicLanguage.Login_lblInvalidLogin : EnglishLanguage.Login_lblInvalidLogin;
+                    }
+                    else
+                    {
+                        // Hide rather than Close: closing this form ends the application.
+                        this.Hide();
+                        BooksList booksList = new BooksList(user);
+                        booksList.Show();
+                    }
                 }
-                else
+                catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
                 {
-                    // Hide rather than Close: closing this form ends the application.
-                    this.Hide();
-                    BooksList booksList = new BooksList(user);
-                    booksList.Show();
+                    // The service could not be reached or failed, as on ForgetPassword.
+                    pbLogin.Visible = false;
+                    lblInvalidLogin.Text = IsArabic ? ArabicLanguage.Login_NotConnectedToInternet : EnglishLanguage.Login_NotConnectedToInternet;
                 }
             }
             lblInvalidLogin.Location = new Point(this.Width / 2 - lblInvalidLogin.Width / 2, 280);
@@ -89,7 +99,10 @@ namespace BooksReader
             EBooksReader.EReaderService.BookReaderWebServiceSoapClient ws = new EBooksReader.EReaderService.BookReaderWebServiceSoapClient();
             DataTable customer = ws.Authenticate(email, password);
             if (customer.Rows.Count == 0)
+            {
+                ws.Close();
                 return null;
+            }
 
             User user = new User
                             {
@@ -101,6 +114,7 @@ namespace BooksReader
                             };
             User.StoreUserData(user);
             Book.StoreBookData(ws.GetBooks(user.Id, string.Empty, int.MaxValue, 1).Rows, user.Id);
+            ws.Close();
             return user;
         }
 

@@ -91,7 +91,7 @@ namespace EBooksReader.Classes
             // enumerated.
             var element = XDocument.Load(file);
             var customerBook = from b in element.Element("BookData").Elements("book")
-                               where b.Attribute("UsersIds").Value.Contains(customerID.ToString())
+                               where ((string)b.Attribute("UsersIds") ?? string.Empty).Split(',').Contains(customerID.ToString())
                                select
                                    new Book
                                        {

@@ -69,9 +69,10 @@ namespace aldaDex.Utilities
             string ipAddrList = string.Empty;
             try
             {
-                // The forwarded header may list several addresses separated by commas; the first
-                // one is kept.
-                ipAddrList = string.Format("{0}", HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"]);
+                // The forwarded header is read only when the request came through a proxy on this
+                // machine; a client's own header is otherwise ignored. It may list several addresses
+                // separated by commas; the proxy appends the one it saw, so the last one is kept.
+                ipAddrList = HttpContext.Current.Request.IsLocal ? string.Format("{0}", HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"]) : string.Empty;
 
                 // Falls back to the direct connection address when no forwarded header is present.
                 if (ipAddrList.CompareTo("") == 0)
@@ -80,10 +81,10 @@ namespace aldaDex.Utilities
                 }
                 else
                 {
-                    index = ipAddrList.IndexOf(',');
+                    index = ipAddrList.LastIndexOf(',');
                     if (index >= 0)
                     {
-                        IP4Address = ipAddrList.Substring(0, index);
+                        IP4Address = ipAddrList.Substring(index + 1).Trim();
                     }
                     else
                     {
