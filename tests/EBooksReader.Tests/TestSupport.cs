@@ -22,10 +22,12 @@ namespace EBooksReader.Tests
         public static readonly string BinFolder = AppDomain.CurrentDomain.BaseDirectory;
 
         /// <summary>
-        /// Points the per-user data folder at a new empty folder, and the UI at English.
+        /// Points the per-user data folder at a new empty folder, and the UI at English; the
+        /// screens get no Windows Forms synchronization context, as in Program.Main.
         /// </summary>
         public static string NewDataFolder()
         {
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             string folder = Path.Combine(Path.GetTempPath(), "ebooks-tests-" + Guid.NewGuid().ToString("N"));
             Environment.SetEnvironmentVariable("XDG_DATA_HOME", folder);
             Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");

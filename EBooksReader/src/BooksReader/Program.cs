@@ -15,6 +15,10 @@ namespace BooksReader
             // Application.Run.
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            // The screens call the bookstore service on the UI thread and wait for it; under Mono
+            // the call's completion can be posted to the Windows Forms synchronization context of
+            // that blocked thread and never run, so none is installed.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.Run(new Login());
         }
     }
