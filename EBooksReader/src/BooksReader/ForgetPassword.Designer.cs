@@ -134,7 +134,7 @@ namespace BooksReader
             // 
             // tmrCheckOnlineStatus
             // 
-            this.tmrCheckOnlineStatus.Tick += new System.EventHandler(this.tmrProgress_Tick);
+            this.tmrCheckOnlineStatus.Tick += new System.EventHandler(this.tmrCheckOnlineStatus_Tick);
             // 
             // pnlOnlineStatus
             // 
@@ -178,8 +178,8 @@ namespace BooksReader
             this.RightToLeftLayout = true;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "قارىء الكتب الإلكترونية";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Login_FormClosed);
-            this.Load += new System.EventHandler(this.Login_Load);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.ForgetPassword_FormClosed);
+            this.Load += new System.EventHandler(this.ForgetPassword_Load);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.errLogin)).EndInit();
             this.ResumeLayout(false);

@@ -55,9 +55,9 @@ namespace BooksReader
 
         /// <summary>
         /// Online status is only refreshed while this timer runs. Its Tick handler is
-        /// tmrProgress_Tick, which calls CheckOnlineStats.
+        /// tmrCheckOnlineStatus_Tick, which calls CheckOnlineStats.
         /// </summary>
-        private void Login_Load(object sender, EventArgs e)
+        private void ForgetPassword_Load(object sender, EventArgs e)
         {
             this.tmrCheckOnlineStatus.Start();
         }
@@ -110,8 +110,8 @@ namespace BooksReader
                         // Hide rather than Close. Closing would raise FormClosed, which exits the
                         // whole application.
                         this.Hide();
-                        Login PersonalArea = new Login();
-                        PersonalArea.Show();
+                        Login login = new Login();
+                        login.Show();
                     }
                     catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
                     {
@@ -139,7 +139,7 @@ namespace BooksReader
             lblInvalidLogin.Location = new Point(this.Width / 2 - lblInvalidLogin.Width / 2, 280);
         }
 
-        private void Login_FormClosed(object sender, FormClosedEventArgs e)
+        private void ForgetPassword_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Closing this form ends the application, so any navigation away from it must use
             // Hide.
@@ -164,7 +164,7 @@ namespace BooksReader
 
         }
 
-        private void tmrProgress_Tick(object sender, EventArgs e)
+        private void tmrCheckOnlineStatus_Tick(object sender, EventArgs e)
         {
             CheckOnlineStats();
         }

@@ -154,7 +154,7 @@ namespace BooksReader
             // 
             // tmrCheckOnlineStatus
             // 
-            this.tmrCheckOnlineStatus.Tick += new System.EventHandler(this.tmrProgress_Tick);
+            this.tmrCheckOnlineStatus.Tick += new System.EventHandler(this.tmrCheckOnlineStatus_Tick);
             // 
             // pnlOnlineStatus
             // 

@@ -130,7 +130,7 @@ namespace BooksReader
             forgetPassword.Show();
         }
 
-        private void tmrProgress_Tick(object sender, EventArgs e)
+        private void tmrCheckOnlineStatus_Tick(object sender, EventArgs e)
         {
             CheckOnlineStats();
         }
