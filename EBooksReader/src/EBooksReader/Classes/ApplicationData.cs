@@ -44,7 +44,7 @@ namespace EBooksReader.Classes
                 // Make the complete path
                 string userDataPath = string.Format(@"{0}\{1}\",appPath, "RALBEREL EBookReader");
 
-                return CheckDir(@userDataPath);
+                return CheckDir(userDataPath);
             }
         }
 
@@ -60,7 +60,7 @@ namespace EBooksReader.Classes
                 // Make the complete path
                 string userDataPath = string.Format(@"{0}\{1}\", appPath, "RALBEREL EBookReader");
 
-                return CheckDir(@userDataPath);
+                return CheckDir(userDataPath);
             }
         }
 
@@ -76,7 +76,7 @@ namespace EBooksReader.Classes
                 // Make the complete path
                 string userDataPath = string.Format(@"{0}\{1}\", appPath, "RALBEREL EBookReader");
 
-                return CheckDir(@userDataPath);
+                return CheckDir(userDataPath);
             }
         }
 

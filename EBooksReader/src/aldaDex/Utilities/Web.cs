@@ -205,7 +205,7 @@ namespace aldaDex.Utilities
                 ExceptionManager.Publish(ex);
             }
 
-            return (Image)newImage;
+            return newImage;
         }
 
         public static Image ResizeImageWithAutoScale(Image imgToResize, Size size)
@@ -250,7 +250,7 @@ namespace aldaDex.Utilities
                 ExceptionManager.Publish(ex);
             }
 
-            return (Image)newImage;
+            return newImage;
         }
 
         public static string GenerateRandomCode(int CodeLength)
